@@ -19,7 +19,7 @@ public partial class Program
         var body = new Rigidbody2D();
         var text = new Text();
         return [
-            new GameObject(new CloudSpawnScript { Cloud = new GameObject(new CloudScripts(), new Rigidbody2D()) }) { transform = { position = new(15, 0) } },
+            new GameObject(new CloudSpawnScript { spawnRate = 1, Cloud = new GameObject(new CloudScripts(), new Rigidbody2D()) }) { transform = { position = new(15, 0) } },
             new GameObject(new WitchScript { witchRigidBody = body }, body),
             new GameObject(new LogicScript { score = text }, text)];
     }

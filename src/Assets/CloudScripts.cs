@@ -17,7 +17,7 @@ public class CloudScripts : MonoBehaviour
     void Update()
     {
         transform.position = transform.position + (Vector3.left * movement) * Time.deltaTime;
-        if(transform.position.x < -15)
+        if(transform.position.x < deleteZone)
         {
             Destroy(gameObject);
         }      

@@ -19,7 +19,7 @@ public class CloudSpawnScript : MonoBehaviour
     {
         while (true)
         {
-            yield return new WaitForSeconds(1);
+            yield return new WaitForSeconds(spawnRate);
             float highest = transform.position.y + edge;
             float lowest = transform.position.y - edge;
             GameObject.Instantiate(Cloud, new Vector3(transform.position.x, Random.Range(lowest, highest)), transform.rotation);
